@@ -92,10 +92,6 @@ namespace Stubs
         public void AppendBlankPages(int count)
         {
             RequireDoc();
-            if (count < 1)
-            {
-                throw new ArgumentOutOfRangeException(nameof(count));
-            }
             pagesCount += (uint)count;
             undoList.Add(count);
             redoList.Clear();
