@@ -971,8 +971,9 @@ namespace AxPDFXEdit
         /// the event is dropped.
         /// </summary>
         internal void RaiseOnOnEvent(object sender, _IPXV_ControlEvents_OnEventEvent e) {
-            if (m_OnOnEventEvent != null) {
-                m_OnOnEventEvent(sender, e);
+            _IPXV_ControlEvents_OnEventEventHandler handler = m_OnOnEventEvent;
+            if (handler != null) {
+                handler(sender, e);
             }
         }
     }
