@@ -257,13 +257,13 @@ namespace PDFXEdit {
         /// </summary>
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        IMemBlock InlineImage_GetData([In()] [ComAliasName("PDFXEdit.ULONG_T")] uint nFlags = ((uint)(0)));
+        IMemBlock InlineImage_GetData([In()] [ComAliasName("PDFXEdit.ULONG_T")] uint nFlags = 0u);
         
         /// <summary>
         /// InlineImage_SetData Method
         /// </summary>
         [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        void InlineImage_SetData([In()] [MarshalAs(UnmanagedType.Interface)] IMemBlock pData, [In()] [ComAliasName("PDFXEdit.ULONG_T")] uint nFlags = ((uint)(0)));
+        void InlineImage_SetData([In()] [MarshalAs(UnmanagedType.Interface)] IMemBlock pData, [In()] [ComAliasName("PDFXEdit.ULONG_T")] uint nFlags = 0u);
         
         /// <summary>
         /// XForm_Handle Property

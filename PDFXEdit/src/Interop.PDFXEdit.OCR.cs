@@ -282,7 +282,7 @@ namespace PDFXEdit
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.BStr)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		string GetText([In, ComAliasName("PDFXEdit.ULONG_T")] uint nFirstSymbol = 0u, [In, ComAliasName("PDFXEdit.ULONG_T")] uint nSymbolsCount = 4294967295u, [In, MarshalAs(UnmanagedType.BStr)] string sLineSeparator = "", [In, MarshalAs(UnmanagedType.BStr)] string sParaSeparator = "", [In, ComAliasName("PDFXEdit.ULONG_T")] uint nFlags = 0u);
+		string GetText([In, ComAliasName("PDFXEdit.ULONG_T")] uint nFirstSymbol = 0u, [In, ComAliasName("PDFXEdit.ULONG_T")] uint nSymbolsCount = uint.MaxValue, [In, MarshalAs(UnmanagedType.BStr)] string sLineSeparator = "", [In, MarshalAs(UnmanagedType.BStr)] string sParaSeparator = "", [In, ComAliasName("PDFXEdit.ULONG_T")] uint nFlags = 0u);
 
 		[return: MarshalAs(UnmanagedType.BStr)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
