@@ -501,8 +501,7 @@ namespace AxPDFXEdit
             {
                 throw new AxHost.InvalidActiveXStateException("GetPaneVisibility", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int iRet = ocx.GetPaneVisibility(sPaneID);
-            return iRet;
+            return ocx.GetPaneVisibility(sPaneID);
         }
 
         public virtual int GetPaneVisibility2(int nPaneID)
@@ -511,8 +510,7 @@ namespace AxPDFXEdit
             {
                 throw new AxHost.InvalidActiveXStateException("GetPaneVisibility2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int iRet = ocx.GetPaneVisibility2(nPaneID);
-            return iRet;
+            return ocx.GetPaneVisibility2(nPaneID);
         }
 
         public virtual void OpenDocFromPath(string sSrcPath)
@@ -527,14 +525,10 @@ namespace AxPDFXEdit
             // the two-argument overload.
             object[] paramsArray = new object[2];
             paramsArray[0] = sSrcPath;
-            // MethodInfo.Invoke writes any by-ref outputs back into this same array, which
-            // explains the name pVarOut. Nothing reads it afterwards.
-            object[] pVarOut = paramsArray;
-            Type TInterface = typeof(PDFXEdit.IPXV_Control);
             // GetMethod with only a name throws AmbiguousMatchException if the interface ever
             // gains a second OpenDocFromPath overload.
-            System.Reflection.MethodInfo mi = TInterface.GetMethod("OpenDocFromPath");
-            mi.Invoke(ocx, pVarOut);
+            System.Reflection.MethodInfo mi = typeof(PDFXEdit.IPXV_Control).GetMethod("OpenDocFromPath");
+            mi.Invoke(ocx, paramsArray);
         }
 
         public virtual void OpenDocFromPath(string sSrcPath, PDFXEdit.ICab pOpenParams)
@@ -557,11 +551,9 @@ namespace AxPDFXEdit
             // TargetInvocationException.
             object[] paramsArray = new object[2];
             paramsArray[0] = pSrc;
-            object[] pVarOut = paramsArray;
-            Type TInterface = typeof(PDFXEdit.IPXV_Control);
             // A name-only lookup, so it depends on the interface declaring a single OpenDocFrom.
-            System.Reflection.MethodInfo mi = TInterface.GetMethod("OpenDocFrom");
-            mi.Invoke(ocx, pVarOut);
+            System.Reflection.MethodInfo mi = typeof(PDFXEdit.IPXV_Control).GetMethod("OpenDocFrom");
+            mi.Invoke(ocx, paramsArray);
         }
 
         public virtual void OpenDocFrom(object pSrc, PDFXEdit.ICab pOpenParams)
@@ -585,12 +577,10 @@ namespace AxPDFXEdit
             paramsArray[0] = "";
             paramsArray[1] = false;
             paramsArray[2] = false;
-            object[] pVarOut = paramsArray;
-            Type TInterface = typeof(PDFXEdit.IPXV_Control);
             // Invoked by reflection like the open methods above, so errors come wrapped in
             // TargetInvocationException.
-            System.Reflection.MethodInfo mi = TInterface.GetMethod("OpenDocWithDlg");
-            mi.Invoke(ocx, pVarOut);
+            System.Reflection.MethodInfo mi = typeof(PDFXEdit.IPXV_Control).GetMethod("OpenDocWithDlg");
+            mi.Invoke(ocx, paramsArray);
         }
 
         public virtual void OpenDocWithDlg(string sInitialPath, bool bOnlyPDF, bool bNoErrorUI)
@@ -901,8 +891,7 @@ namespace AxPDFXEdit
             {
                 throw new AxHost.InvalidActiveXStateException("IsEventListening", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool bRetVal = ocx.IsEventListening(sEventID);
-            return bRetVal;
+            return ocx.IsEventListening(sEventID);
         }
 
         public virtual bool IsEventListening2(int nEventID)
@@ -911,8 +900,7 @@ namespace AxPDFXEdit
             {
                 throw new AxHost.InvalidActiveXStateException("IsEventListening2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool bRetVal = ocx.IsEventListening2(nEventID);
-            return bRetVal;
+            return ocx.IsEventListening2(nEventID);
         }
 
         /// <summary>
