@@ -26,7 +26,7 @@ namespace AxPDFXEdit
         /// This holds the combined handler list for OnEvent. The add and remove accessors only
         /// update it through Interlocked.CompareExchange, and RaiseOnOnEvent reads it.
         /// </summary>
-        private _IPXV_ControlEvents_OnEventEventHandler m_OnOnEventEvent = null;
+        private _IPXV_ControlEvents_OnEventEventHandler onEventHandlers = null;
 
         /// <summary>
         /// The base constructor gets the CLSID without braces. AxHost uses it to create the
@@ -408,13 +408,13 @@ namespace AxPDFXEdit
                 // another thread changed the field in between, CompareExchange returns the newer
                 // list and the loop tries again. Adding to an empty list gives just the new
                 // handler, because combining with null yields the other operand.
-                _IPXV_ControlEvents_OnEventEventHandler current = this.m_OnOnEventEvent;
+                _IPXV_ControlEvents_OnEventEventHandler current = this.onEventHandlers;
                 while (true)
                 {
                     _IPXV_ControlEvents_OnEventEventHandler previous = current;
                     // Delegates are immutable, so previous + value is a new list. A handler that a
                     // raise already captured still runs on the old list.
-                    current = Interlocked.CompareExchange(ref this.m_OnOnEventEvent, previous + value, previous);
+                    current = Interlocked.CompareExchange(ref this.onEventHandlers, previous + value, previous);
                     if (current == previous)
                         break;
                 }
@@ -423,13 +423,13 @@ namespace AxPDFXEdit
             {
                 // This mirrors the add loop. Subtracting a handler that was never added leaves the
                 // list unchanged. Removing the last handler sets the field back to null.
-                _IPXV_ControlEvents_OnEventEventHandler current = this.m_OnOnEventEvent;
+                _IPXV_ControlEvents_OnEventEventHandler current = this.onEventHandlers;
                 while (true)
                 {
                     _IPXV_ControlEvents_OnEventEventHandler previous = current;
                     // When the same handler was added more than once, subtraction takes out only
                     // its last occurrence.
-                    current = Interlocked.CompareExchange(ref this.m_OnOnEventEvent, previous - value, previous);
+                    current = Interlocked.CompareExchange(ref this.onEventHandlers, previous - value, previous);
                     if (current == previous)
                         break;
                 }
@@ -959,7 +959,7 @@ namespace AxPDFXEdit
         /// the event is dropped.
         /// </summary>
         internal void RaiseOnOnEvent(object sender, _IPXV_ControlEvents_OnEventEvent e) {
-            _IPXV_ControlEvents_OnEventEventHandler handler = m_OnOnEventEvent;
+            _IPXV_ControlEvents_OnEventEventHandler handler = onEventHandlers;
             if (handler != null) {
                 handler(sender, e);
             }
